@@ -49,7 +49,7 @@ public class EmbeddedManifest : Form
         trackBar1 = new TrackBar();
         progressBar1 = new ProgressBar();
         groupBox1 = new GroupBox();
-        ((System.ComponentModel.ISupportInitialize)trackBar1).BeginInit();
+        trackBar1.BeginInit();
         SuspendLayout();
         
         label1.FlatStyle = FlatStyle.System;
@@ -152,7 +152,7 @@ public class EmbeddedManifest : Form
         Controls.Add(groupBox1);
         Name = "EmbeddedManifest";
         Text = "EmbeddedManifest";
-        ((System.ComponentModel.ISupportInitialize)trackBar1).EndInit();
+        trackBar1.EndInit();
         ResumeLayout(false);
     }
 
